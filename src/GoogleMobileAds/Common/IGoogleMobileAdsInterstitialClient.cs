@@ -1,0 +1,20 @@
+namespace GoogleMobileAds.Common
+{
+  using GoogleMobileAds.Api;
+
+  /// <summary>
+  /// Platform side of an interstitial; IsLoaded tells whether ShowInterstitial has an ad ready.
+  /// </summary>
+  internal interface IGoogleMobileAdsInterstitialClient
+  {
+    void CreateInterstitialAd(string adUnitId);
+
+    void LoadAd(AdRequest request);
+
+    bool IsLoaded();
+
+    void ShowInterstitial();
+
+    void DestroyInterstitial();
+  }
+}
