@@ -3,16 +3,13 @@ using UnityEngine;
 /// <summary>
 /// Moves one bubble upward and reports taps to its controller.
 /// </summary>
-public class BoubbleTouchM4 : MonoBehaviour {
+public partial class BoubbleTouchM4 : MonoBehaviour {
 
 
 	public float velocidad;
 	public LayerMask whatIsbubble;
 
 	Vector3 position;
-	int color;
-
-	crearBurbujasMundo4 crearBubblesC;
 
 
 
@@ -20,15 +17,6 @@ public class BoubbleTouchM4 : MonoBehaviour {
 	void Start () {
 	
 	}
-	
-	
-	void OnMouseDown()
-	{
-		//aviso al crearBubbles que toque una burbuja
-		crearBubblesC.selectBubble (color, this.gameObject);
-		
-		
-	}//end OnMouseDown()
 	
 	
 	/// <summary>
@@ -46,17 +34,17 @@ public class BoubbleTouchM4 : MonoBehaviour {
 		}
 		
 		if (color == 2) {
-			setbubble1= crearBubblesC.bubble2.GetComponent<SpriteRenderer>().sprite;
+			setbubble1= controller.bubble2.GetComponent<SpriteRenderer>().sprite;
 		}
 		
 		
 		
 		if (color == 3) {
-			setbubble1= crearBubblesC.bubble3.GetComponent<SpriteRenderer>().sprite;
+			setbubble1= controller.bubble3.GetComponent<SpriteRenderer>().sprite;
 		}
 		
 		if (color == 4) {
-			setbubble1= crearBubblesC.bubble4.GetComponent<SpriteRenderer>().sprite;
+			setbubble1= controller.bubble4.GetComponent<SpriteRenderer>().sprite;
 		}
 		
 		
@@ -79,13 +67,4 @@ public class BoubbleTouchM4 : MonoBehaviour {
 		
 		
 	}//end Update ()
-	
-	
-	/// <summary>
-	/// Must be called before any tap, since OnMouseDown uses this reference.
-	/// </summary>
-	public void setController(crearBurbujasMundo4 cb)
-	{
-		crearBubblesC = cb;
-	}
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class BoubbleTouchM4 : MonoBehaviour
+public partial class BoubbleTouchM4 : MonoBehaviour
 {
 	private int color;
 
@@ -10,11 +10,6 @@ public class BoubbleTouchM4 : MonoBehaviour
 	{
 		// setController must run before the first click, or controller is null and this throws.
 		controller.selectBubble(color, base.gameObject);
-	}
-
-	public void setColor(int value)
-	{
-		color = value;
 	}
 
 	public void setController(crearBurbujasMundo4 value)
