@@ -111,10 +111,9 @@ public class crearBurbujasMundo4 : MonoBehaviour {
 			
 			// Every bubble prefab must carry BoubbleTouchM4, or this dereference fails.
 			BoubbleTouchM4 scriptNuevaBubble=nuevaBubble.GetComponent<BoubbleTouchM4>();
-			scriptNuevaBubble.setColor(tipo);
-
 			//asignar el controller a la bubble
 			scriptNuevaBubble.setController(this);
+			scriptNuevaBubble.setColor(tipo);
 		
 	
 
