@@ -81,10 +81,10 @@ public static class Scenes
 
 	private static GameObject Sprite(string name, float height)
 	{
-		GameObject o = Script<SpriteRenderer>(name).gameObject;
-		o.GetComponent<SpriteRenderer>().sprite = new Sprite { name = name };
-		o.transform.position = new Vector3(0f, height, 0f);
-		return o;
+		SpriteRenderer renderer = Script<SpriteRenderer>(name);
+		renderer.sprite = new Sprite { name = name };
+		renderer.transform.position = new Vector3(0f, height, 0f);
+		return renderer.gameObject;
 	}
 
 	/// <summary>
