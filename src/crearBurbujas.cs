@@ -73,19 +73,19 @@ public class crearBurbujas : MonoBehaviour
 			bubblex = UnityEngine.Random.Range(-5.7f, 5.8f);
 			if (color == 1)
 			{
-				UnityEngine.Object.Instantiate(bubble, new Vector3(0.18f, -5f, -4f), Quaternion.identity);
+				UnityEngine.Object.Instantiate(bubble, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
 			}
 			if (color == 2)
 			{
-				UnityEngine.Object.Instantiate(bubble2, new Vector3(-0f, -5f, -4f), Quaternion.identity);
+				UnityEngine.Object.Instantiate(bubble2, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
 			}
 			if (color == 3)
 			{
-				UnityEngine.Object.Instantiate(bubble3, new Vector3(0.18f, -5f, -4f), Quaternion.identity);
+				UnityEngine.Object.Instantiate(bubble3, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
 			}
 			if (color == 4)
 			{
-				UnityEngine.Object.Instantiate(bubble4, new Vector3(-0f, -5f, -4f), Quaternion.identity);
+				UnityEngine.Object.Instantiate(bubble4, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
 			}
 			segundos = resetSegundos;
 		}

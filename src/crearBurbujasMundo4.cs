@@ -94,19 +94,19 @@ public class crearBurbujasMundo4 : MonoBehaviour {
 
 			GameObject nuevaBubble=null;
 			if (tipo==1) {
-				 nuevaBubble=Instantiate (bubble, new Vector3 (0.18f, -5f, -4f), Quaternion.identity) as GameObject;
+				 nuevaBubble=Instantiate (bubble, new Vector3 (bubblex, -5f, -4f), Quaternion.identity) as GameObject;
 			}
 
 			if (tipo==2) {
-				nuevaBubble=Instantiate (bubble2, new Vector3 (-0f, -5f, -4f), Quaternion.identity) as GameObject;
+				nuevaBubble=Instantiate (bubble2, new Vector3 (bubblex, -5f, -4f), Quaternion.identity) as GameObject;
 			}
 
 			if (tipo==3) {
-				nuevaBubble=Instantiate (bubble3, new Vector3 (0.18f, -5f, -4f), Quaternion.identity) as GameObject;
+				nuevaBubble=Instantiate (bubble3, new Vector3 (bubblex, -5f, -4f), Quaternion.identity) as GameObject;
 			}
 
 			if (tipo==4) {
-				nuevaBubble=Instantiate (bubble4, new Vector3 (-0f, -5f, -4f), Quaternion.identity) as GameObject;
+				nuevaBubble=Instantiate (bubble4, new Vector3 (bubblex, -5f, -4f), Quaternion.identity) as GameObject;
 			}
 			
 			// Every bubble prefab must carry BoubbleTouchM4, or this dereference fails.

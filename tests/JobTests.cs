@@ -17,6 +17,8 @@ public class JobTests
 
 	private static GameObject[] Bubbles() => GameObject.live.Where(o => o.name.EndsWith("(Clone)")).ToArray();
 
+	private static bool BubblesSpreadAcross() => Bubbles().Select(o => o.transform.position.x).Distinct().Count() > 2;
+
 	private static string Output(Action action)
 	{
 		TextWriter console = Console.Out;
@@ -72,6 +74,8 @@ public class JobTests
 		Run(player, "tap IraJuegoFrestyle");
 		Run(player, "wait 1.5");
 		GameObject bubble = Bubbles().Single();
+		Run(player, "wait 3");
+		Assert.True(BubblesSpreadAcross());
 		TapScoresOneThenRoundEnds(player, bubble, 3, "bestScorefreestyle");
 		Assert.Equal(3, PlayerPrefs.GetInt("XP"));
 	}
@@ -96,6 +100,7 @@ public class JobTests
 			Run(player, "wait 0.5");
 			target = Colour(Find("objetivo"));
 		}
+		Assert.True(BubblesSpreadAcross());
 		GameObject other = Bubbles().First(o => Colour(o) != target);
 		Run(player, "tap " + other.name);
 		Assert.Contains(other, GameObject.live);
