@@ -9,7 +9,7 @@ public partial class BoubbleTouchM4 : MonoBehaviour
 	private void OnMouseDown()
 	{
 		// setController must run before the first click, or controller is null and this throws.
-		controller.selectBubble(color, base.gameObject);
+		controller.selectBubble(color, gameObject);
 	}
 
 	public void setController(crearBurbujasMundo4 value)

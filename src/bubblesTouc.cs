@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class bubblesTouc : MonoBehaviour
@@ -12,10 +11,9 @@ public class bubblesTouc : MonoBehaviour
 	private void OnMouseDown()
 	{
 		// Searches the scene on every tap; throws if no sonidoBurbujas object exists.
-		sonidoBurbujas sonidoBurbujas = UnityEngine.Object.FindObjectOfType<sonidoBurbujas>();
-		sonidoBurbujas.sonar();
+		FindObjectOfType<sonidoBurbujas>().sonar();
 		puntosGanados.bubbletouch();
-		UnityEngine.Object.Destroy(base.gameObject);
+		Destroy(gameObject);
 	}
 
 	private void Update()

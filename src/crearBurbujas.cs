@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class crearBurbujas : MonoBehaviour
@@ -41,7 +40,7 @@ public class crearBurbujas : MonoBehaviour
 		fondo2.SetActive(false);
 		fondo3.SetActive(false);
 		// Integer Random.Range excludes the maximum, so setfondo is 1, 2 or 3.
-		setfondo = UnityEngine.Random.Range(1, 4);
+		setfondo = Random.Range(1, 4);
 		if (setfondo == 1)
 		{
 			fondo1.SetActive(true);
@@ -69,23 +68,23 @@ public class crearBurbujas : MonoBehaviour
 		if (tiempo > 0f && segundos < 0f)
 		{
 			// Integer range excludes 5, so color is 1 to 4, one per bubble prefab.
-			color = UnityEngine.Random.Range(1, 5);
-			bubblex = UnityEngine.Random.Range(-5.7f, 5.8f);
+			color = Random.Range(1, 5);
+			bubblex = Random.Range(-5.7f, 5.8f);
 			if (color == 1)
 			{
-				UnityEngine.Object.Instantiate(bubble, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
+				Instantiate(bubble, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
 			}
 			if (color == 2)
 			{
-				UnityEngine.Object.Instantiate(bubble2, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
+				Instantiate(bubble2, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
 			}
 			if (color == 3)
 			{
-				UnityEngine.Object.Instantiate(bubble3, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
+				Instantiate(bubble3, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
 			}
 			if (color == 4)
 			{
-				UnityEngine.Object.Instantiate(bubble4, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
+				Instantiate(bubble4, new Vector3(bubblex, -5f, -4f), Quaternion.identity);
 			}
 			segundos = resetSegundos;
 		}
