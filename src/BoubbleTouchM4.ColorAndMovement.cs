@@ -48,8 +48,7 @@ public partial class BoubbleTouchM4 : MonoBehaviour {
 		}
 		
 		
-		SpriteRenderer SI = GetComponent<SpriteRenderer> ();
-		SI.sprite = setbubble1;
+		GetComponent<SpriteRenderer> ().sprite = setbubble1;
 		
 	}
 	

@@ -189,8 +189,7 @@ public class crearBurbujasMundo4 : MonoBehaviour {
 		}
 		
 		
-		SpriteRenderer SI = bubbleChange.GetComponent<SpriteRenderer> ();
-		SI.sprite = setBubble;
+		bubbleChange.GetComponent<SpriteRenderer> ().sprite = setBubble;
 		
 	}//end setRandomColor
 
